@@ -6,7 +6,7 @@ namespace System.Windows.Controls;
 /// <summary>
 /// Adds drop-down notifications to the selector wrapper over the same combo box.
 /// </summary>
-public class ComboBoxEvents : SelectorEvents
+public class ComboBoxEvents : Primitives.RxSelectorEvents
 {
     private readonly ComboBox _data;
 

@@ -7,7 +7,7 @@ namespace System.Windows.Controls;
 /// Base wrapper for controls; derived wrappers pass the same object here and keep their own typed
 /// reference.
 /// </summary>
-public class ControlEvents : FrameworkElementEvents
+public class ControlEvents : RxFrameworkElementEvents
 {
     private readonly Control _data;
 

@@ -5,7 +5,7 @@ namespace System.Windows.Documents;
 /// <summary>
 /// Adds paginator notifications on top of those the base wrapper exposes for the same object.
 /// </summary>
-public class DynamicDocumentPaginatorEvents : DocumentPaginatorEvents
+public class DynamicDocumentPaginatorEvents : RxDocumentPaginatorEvents
 {
     /// <summary>
     /// Kept as the derived type because the base wrapper holds the object only as its base type,

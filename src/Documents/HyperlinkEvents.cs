@@ -6,7 +6,7 @@ namespace System.Windows.Documents;
 /// <summary>
 /// Adds hyperlink notifications to the content element wrapper built over the same object.
 /// </summary>
-public class HyperlinkEvents : FrameworkContentElementEvents
+public class HyperlinkEvents : RxFrameworkContentElementEvents
 {
     private readonly Hyperlink _data;
 

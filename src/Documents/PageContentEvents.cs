@@ -5,7 +5,7 @@ namespace System.Windows.Documents;
 /// <summary>
 /// Extends the framework element wrapper with page loading notifications.
 /// </summary>
-public class PageContentEvents : FrameworkElementEvents
+public class PageContentEvents : RxFrameworkElementEvents
 {
     private readonly PageContent _data;
 

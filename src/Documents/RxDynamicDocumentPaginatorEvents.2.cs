@@ -10,9 +10,8 @@ namespace System.Windows.Documents
     /// Exposes the paginator's asynchronous completion and progress events as observables, on top
     /// of the events the base class already wraps for the same object.
     /// </summary>
-    public class RxDynamicDocumentPaginatorEvents : RxDocumentPaginatorEvents 
+    public partial class RxDynamicDocumentPaginatorEvents : RxDocumentPaginatorEvents 
     {
-        private readonly DynamicDocumentPaginator _data;
         public RxDynamicDocumentPaginatorEvents(DynamicDocumentPaginator data)
             : base(data) 
         {
@@ -32,16 +31,6 @@ namespace System.Windows.Documents
                     eventHandler => (sender, e) => eventHandler(e), 
                     x => _data.GetPageNumberCompleted += x, 
                     x => _data.GetPageNumberCompleted -= x);
-            }
-        }
-        public IObservable<EventArgs> PaginationCompleted
-        {
-            get 
-            {
-                return Observable.FromEvent<EventHandler, EventArgs>(
-                    eventHandler => (sender, e) => eventHandler(e), 
-                    x => _data.PaginationCompleted += x, 
-                    x => _data.PaginationCompleted -= x);
             }
         }
         /// <summary>

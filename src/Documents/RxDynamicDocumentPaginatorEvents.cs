@@ -5,14 +5,9 @@ namespace System.Windows.Documents
     /// <summary>
     /// Wraps one DynamicDocumentPaginator so PaginationCompleted can be observed.
     /// </summary>
-    public class RxDynamicDocumentPaginatorEvents
+    public partial class RxDynamicDocumentPaginatorEvents
     {
         private readonly DynamicDocumentPaginator _data;
-
-        public RxDynamicDocumentPaginatorEvents(DynamicDocumentPaginator data)
-        {
-            _data = data;
-        }
 
         /// <summary>
         /// This stream emits a value each time the event fires and never completes itself. Dispose

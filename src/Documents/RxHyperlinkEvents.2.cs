@@ -10,9 +10,8 @@ namespace System.Windows.Documents
     /// Adds hyperlink click and navigation-request streams to the content-element streams supplied
     /// by the base class.
     /// </summary>
-    public class RxHyperlinkEvents : Windows.RxFrameworkContentElementEvents 
+    public partial class RxHyperlinkEvents : Windows.RxFrameworkContentElementEvents 
     {
-        private readonly Hyperlink _data;
         public RxHyperlinkEvents(Hyperlink data)
             : base(data) 
         {
@@ -26,20 +25,6 @@ namespace System.Windows.Documents
                     eventHandler => (sender, e) => eventHandler(e), 
                     x => _data.Click += x, 
                     x => _data.Click -= x);
-            }
-        }
-        /// <summary>
-        /// Navigation is not performed by subscribing; the observable only reports the request
-        /// carried in the event args.
-        /// </summary>
-        public IObservable<Windows.Navigation.RequestNavigateEventArgs> RequestNavigate
-        {
-            get 
-            {
-                return Observable.FromEvent<Windows.Navigation.RequestNavigateEventHandler, Windows.Navigation.RequestNavigateEventArgs>(
-                    eventHandler => (sender, e) => eventHandler(e), 
-                    x => _data.RequestNavigate += x, 
-                    x => _data.RequestNavigate -= x);
             }
         }
     }

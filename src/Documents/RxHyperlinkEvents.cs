@@ -6,14 +6,9 @@ namespace System.Windows.Documents
     /// <summary>
     /// Wraps one Hyperlink so RequestNavigate can be observed.
     /// </summary>
-    public class RxHyperlinkEvents
+    public partial class RxHyperlinkEvents
     {
         private readonly Hyperlink _data;
-
-        public RxHyperlinkEvents(Hyperlink data)
-        {
-            _data = data;
-        }
 
         /// <summary>
         /// The args are forwarded directly, so setting Handled on them is seen by the hyperlink.

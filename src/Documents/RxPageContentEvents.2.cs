@@ -10,27 +10,12 @@ namespace System.Windows.Documents
     /// Wraps the page root completion event of a PageContent alongside the framework element
     /// streams from the base class.
     /// </summary>
-    public class RxPageContentEvents : Windows.RxFrameworkElementEvents 
+    public partial class RxPageContentEvents : Windows.RxFrameworkElementEvents 
     {
-        private readonly PageContent _data;
         public RxPageContentEvents(PageContent data)
             : base(data) 
         {
             _data = data;
-        }
-        /// <summary>
-        /// Nothing is attached until subscription, so a subscription made after the page root load
-        /// has finished will not replay that completion.
-        /// </summary>
-        public IObservable<GetPageRootCompletedEventArgs> GetPageRootCompleted 
-        {
-            get 
-            {
-                return Observable.FromEvent<GetPageRootCompletedEventHandler, GetPageRootCompletedEventArgs>(
-                    eventHandler => (sender, e) => eventHandler(e), 
-                    x => _data.GetPageRootCompleted += x, 
-                    x => _data.GetPageRootCompleted -= x);
-            }
         }
     }
 }

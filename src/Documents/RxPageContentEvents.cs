@@ -5,14 +5,9 @@ namespace System.Windows.Documents
     /// <summary>
     /// Wraps one PageContent so GetPageRootCompleted can be observed.
     /// </summary>
-    public class RxPageContentEvents
+    public partial class RxPageContentEvents
     {
         private readonly PageContent _data;
-
-        public RxPageContentEvents(PageContent data)
-        {
-            _data = data;
-        }
 
         /// <summary>
         /// Errors from the asynchronous load come inside the args and not as OnError. A handler is

@@ -3,10 +3,10 @@ using System.Reactive.Linq;
 namespace System.Windows.Interop
 {
     /// <summary>
-    /// Wraps a D3DImage; Freezable events come from the FreezableEvents base through the same
+    /// Wraps a D3DImage; Freezable events come from the RxFreezableEvents base through the same
     /// image.
     /// </summary>
-    public class D3DImageEvents : FreezableEvents
+    public class D3DImageEvents : RxFreezableEvents
     {
         private readonly D3DImage _data;
 

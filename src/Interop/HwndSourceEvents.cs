@@ -6,7 +6,7 @@ namespace System.Windows.Interop
     /// Wraps an HwndSource; the PresentationSourceEvents base gets the same instance for its own
     /// events.
     /// </summary>
-    public class HwndSourceEvents : PresentationSourceEvents
+    public class HwndSourceEvents : RxPresentationSourceEvents
     {
         private readonly HwndSource _data;
 

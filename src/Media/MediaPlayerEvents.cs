@@ -4,9 +4,9 @@ namespace System.Windows.Media
 {
     /// <summary>
     /// Exposes MediaPlayer notifications as observables; Freezable notifications are inherited from
-    /// the FreezableEvents base, which receives the same player.
+    /// the RxFreezableEvents base, which receives the same player.
     /// </summary>
-    public class MediaPlayerEvents : FreezableEvents
+    public class MediaPlayerEvents : RxFreezableEvents
     {
         private readonly MediaPlayer _data;
 

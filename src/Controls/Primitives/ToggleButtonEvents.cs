@@ -6,10 +6,10 @@ namespace System.Windows.Controls.Primitives
 {
     /// <summary>
     /// ToggleButtonEvents class.
-    /// Implements the <see cref="ButtonBaseEvents" />
+    /// Implements the <see cref="RxButtonBaseEvents" />
     /// </summary>
-    /// <seealso cref="ButtonBaseEvents" />
-    public class ToggleButtonEvents : ButtonBaseEvents
+    /// <seealso cref="RxButtonBaseEvents" />
+    public class ToggleButtonEvents : RxButtonBaseEvents
     {
         /// <summary>
         /// The data

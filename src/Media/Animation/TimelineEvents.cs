@@ -3,10 +3,10 @@ using System.Reactive.Linq;
 namespace System.Windows.Media.Animation
 {
     /// <summary>
-    /// Wraps a Timeline; Freezable events come from the FreezableEvents base, which is given the
+    /// Wraps a Timeline; Freezable events come from the RxFreezableEvents base, which is given the
     /// same timeline.
     /// </summary>
-    public class TimelineEvents : FreezableEvents
+    public class TimelineEvents : RxFreezableEvents
     {
         private readonly Timeline _data;
 

@@ -3,10 +3,10 @@ using System.Reactive.Linq;
 namespace System.Windows.Media.Imaging
 {
     /// <summary>
-    /// Wraps a BitmapSource; inherited Freezable events come from FreezableEvents through the same
+    /// Wraps a BitmapSource; inherited Freezable events come from RxFreezableEvents through the same
     /// instance.
     /// </summary>
-    public class BitmapSourceEvents : FreezableEvents
+    public class BitmapSourceEvents : RxFreezableEvents
     {
         private readonly BitmapSource _data;
 

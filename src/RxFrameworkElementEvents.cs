@@ -5,27 +5,25 @@ using System.Windows.Data;
 namespace System.Windows
 {
     /// <summary>
-    /// Wraps each framework-level event of one FrameworkContentElement as an observable, adding to
-    /// the content-element events inherited from the base class.
+    /// Exposes the framework-level events of one FrameworkElement as observables on top of the
+    /// UIElement events from the base class.
     /// </summary>
-    public class FrameworkContentElementEvents : ContentElementEvents
+    public class RxFrameworkElementEvents : UIElementEvents
     {
         /// <summary>
-        /// The element is held for the life of this wrapper, so every stream attaches to the same
-        /// instance.
+        /// Kept so every property below subscribes to the element passed to the constructor.
         /// </summary>
-        private readonly FrameworkContentElement _data;
+        private readonly FrameworkElement _data;
 
-        public FrameworkContentElementEvents(FrameworkContentElement data)
+        public RxFrameworkElementEvents(FrameworkElement data)
             : base(data)
         {
             _data = data;
         }
 
         /// <summary>
-        /// Each read of a property builds a new cold observable. The handler is attached on
-        /// subscribe and detached when that subscription is disposed, so two subscribers add two
-        /// separate handlers.
+        /// Every property returns a fresh observable. No handler is attached until someone
+        /// subscribes, and disposing the subscription removes only that subscriber's handler.
         /// </summary>
         public IObservable<ContextMenuEventArgs> ContextMenuClosing =>
             Observable.FromEvent<ContextMenuEventHandler, ContextMenuEventArgs>(
@@ -39,10 +37,6 @@ namespace System.Windows
                 x => _data.ContextMenuOpening += x,
                 x => _data.ContextMenuOpening -= x);
 
-        /// <summary>
-        /// DependencyPropertyChangedEventArgs carries the old and new data context, so a query can
-        /// compare both without reading the property again.
-        /// </summary>
         public IObservable<DependencyPropertyChangedEventArgs> DataContextChanged =>
             Observable.FromEvent<DependencyPropertyChangedEventHandler, DependencyPropertyChangedEventArgs>(
                 eventHandler => (sender, e) => eventHandler.Invoke(e),
@@ -56,8 +50,8 @@ namespace System.Windows
                 x => _data.Initialized -= x);
 
         /// <summary>
-        /// Loaded and Unloaded can each fire more than once as the element enters and leaves the
-        /// tree, so these streams never complete on their own.
+        /// Loaded and Unloaded may repeat as the element is added to or removed from the visual
+        /// tree. Queries should not expect a single value or completion.
         /// </summary>
         public IObservable<RoutedEventArgs> Loaded =>
             Observable.FromEvent<RoutedEventHandler, RoutedEventArgs>(
@@ -66,8 +60,27 @@ namespace System.Windows
                 x => _data.Loaded -= x);
 
         /// <summary>
-        /// The binding raises this only when NotifyOnSourceUpdated is set on that binding.
-        /// Otherwise the stream stays silent.
+        /// The args are passed through unchanged, so a subscriber can still set Handled and stop
+        /// the request from bubbling further.
+        /// </summary>
+        public IObservable<RequestBringIntoViewEventArgs> RequestBringIntoView =>
+            Observable.FromEvent<RequestBringIntoViewEventHandler, RequestBringIntoViewEventArgs>(
+                eventHandler => (sender, e) => eventHandler.Invoke(e),
+                x => _data.RequestBringIntoView += x,
+                x => _data.RequestBringIntoView -= x);
+
+        /// <summary>
+        /// SizeChangedEventArgs gives the previous and new size, so a stream can filter on which
+        /// dimension changed without keeping earlier values.
+        /// </summary>
+        public IObservable<SizeChangedEventArgs> SizeChanged =>
+            Observable.FromEvent<SizeChangedEventHandler, SizeChangedEventArgs>(
+                eventHandler => (sender, e) => eventHandler.Invoke(e),
+                x => _data.SizeChanged += x,
+                x => _data.SizeChanged -= x);
+
+        /// <summary>
+        /// This fires only for bindings that set NotifyOnSourceUpdated.
         /// </summary>
         public IObservable<DataTransferEventArgs> SourceUpdated =>
             Observable.FromEvent<EventHandler<DataTransferEventArgs>, DataTransferEventArgs>(
@@ -75,9 +88,6 @@ namespace System.Windows
                 x => _data.SourceUpdated += x,
                 x => _data.SourceUpdated -= x);
 
-        /// <summary>
-        /// The binding raises this only when NotifyOnTargetUpdated is set on that binding.
-        /// </summary>
         public IObservable<DataTransferEventArgs> TargetUpdated =>
             Observable.FromEvent<EventHandler<DataTransferEventArgs>, DataTransferEventArgs>(
                 eventHandler => (sender, e) => eventHandler.Invoke(e),

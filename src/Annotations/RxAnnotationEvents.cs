@@ -5,9 +5,9 @@ using System.Windows.Annotations;
 namespace System.Windows.Annotations
 {
     /// <summary>
-    /// AnnotationEvents class.
+    /// RxAnnotationEvents class.
     /// </summary>
-    public class AnnotationEvents
+    public class RxAnnotationEvents
     {
         /// <summary>
         /// The data
@@ -15,10 +15,10 @@ namespace System.Windows.Annotations
         private readonly Annotation _data;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="AnnotationEvents" /> class.
+        /// Initializes a new instance of the <see cref="RxAnnotationEvents" /> class.
         /// </summary>
         /// <param name="data">The data.</param>
-        public AnnotationEvents(Annotation data)
+        public RxAnnotationEvents(Annotation data)
         {
             // No null check is made, so a null annotation only fails when a stream is first
             // subscribed. Each subscription attaches its own handler to the annotation and removes

@@ -5,11 +5,11 @@ namespace System.Windows
     /// <summary>
     /// Turns the Changed event of one Freezable into an observable.
     /// </summary>
-    public class FreezableEvents
+    public class RxFreezableEvents
     {
         private readonly Freezable _data;
 
-        public FreezableEvents(Freezable data)
+        public RxFreezableEvents(Freezable data)
         {
             _data = data;
         }
