@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.ComponentModel;
 using System.Globalization;
 using Xunit;
 
@@ -26,6 +25,7 @@ namespace System.ComponentModel.Tests
             cancelling.Dispose();
             listening.Dispose();
 
+            Assert.False(view.HasHandlers);
             Assert.True(view.MoveCurrentToNext());
             Assert.Equal("b", view.CurrentItem);
             Assert.Empty(changed);
@@ -47,6 +47,8 @@ namespace System.ComponentModel.Tests
             public event EventHandler CurrentChanged;
             public event CurrentChangingEventHandler CurrentChanging;
             public event NotifyCollectionChangedEventHandler CollectionChanged { add { } remove { } }
+
+            public bool HasHandlers => CurrentChanged != null || CurrentChanging != null;
 
             public int CurrentPosition { get; private set; }
             public object CurrentItem => _items[CurrentPosition];
