@@ -3,7 +3,7 @@ using System.Reactive.Linq;
 namespace System.Windows.Interop
 {
     /// <summary>
-    /// Wraps an HwndSource; the PresentationSourceEvents base gets the same instance for its own
+    /// Wraps an HwndSource; the RxPresentationSourceEvents base gets the same instance for its own
     /// events.
     /// </summary>
     public class HwndSourceEvents : RxPresentationSourceEvents
