@@ -23,7 +23,7 @@ namespace System.Windows.Interop
         }
 
         /// <summary>
-        /// Occurs when the <see cref="P:CompositionTarget.RenderMode" /> for an HwndSource object is set to <see cref="M:ReactiveUI.Events.WRD.RenderMode.Default" /> and one of the following actions occures: 1.) The preferred window size has changed because the content has changed.2.) The preferred window size has changed because preferred size has changed.
+        /// Occurs when the <see cref="P:CompositionTarget.RenderMode" /> for an HwndSource object is set to <see cref="RenderMode.Default" /> and one of the following actions occures: 1.) The preferred window size has changed because the content has changed.2.) The preferred window size has changed because preferred size has changed.
         /// </summary>
         public IObservable<global::System.Windows.AutoResizedEventArgs> AutoResized => Observable.FromEvent<global::System.Windows.AutoResizedEventHandler?, global::System.Windows.AutoResizedEventArgs>(eventHandler => (sender, e) => eventHandler(e), x => _data.AutoResized += x, x => _data.AutoResized -= x);
 
